@@ -1,0 +1,8 @@
+using Daldarix.Presentation.Interfaces.Notifications;
+
+namespace Daldarix.Presentation.BasicControls.Notifications
+{
+    public class Notifications : INotifications
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Daldarix.ObjectPanarchy.Panarchy;
+
+namespace Daldarix.Common.AppFramework.Contexts
+{
+    public interface IRootContext : IHierarchicalContext
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Daldarix.Common.Interfaces.Forms
+{
+    public interface IUserWarnings
+    {
+    }
+}

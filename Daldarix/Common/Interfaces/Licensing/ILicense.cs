@@ -1,0 +1,7 @@
+namespace Daldarix.Common.Interfaces.Licensing
+{
+    public interface ILicense
+    {
+        bool IsTrialLicense { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Daldarix.Common.Interfaces.UI
+{
+    public interface IDirectXInfo
+    {
+        bool IsValid { get; }
+    }
+}

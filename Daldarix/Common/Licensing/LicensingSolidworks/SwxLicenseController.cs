@@ -1,0 +1,6 @@
+namespace Daldarix.Common.Licensing.LicensingSolidworks
+{
+    public class SwxLicenseController
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Daldarix.ObjectPanarchy.Panarchy
+{
+    public interface IContextManager
+    {
+        T PromoteDefault<T>();
+    }
+}

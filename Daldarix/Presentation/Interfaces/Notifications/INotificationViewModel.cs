@@ -1,0 +1,6 @@
+namespace Daldarix.Presentation.Interfaces.Notifications
+{
+    public interface INotificationViewModel
+    {
+    }
+}

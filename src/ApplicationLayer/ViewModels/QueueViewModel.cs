@@ -1,0 +1,6 @@
+namespace Daldarix.Queue.ApplicationLayer.ViewModels
+{
+    public class QueueViewModel
+    {
+    }
+}
