@@ -85,6 +85,7 @@ namespace Daldarix.Applications.Queue
                 // ReSharper disable once LocalizableElement
                 MessageBox.Show(ApplicationsResource.QA_SOLIDWORKS_Visualize_Queue_Client_cannot_start_Message + exception,
                     ApplicationsResource.QA_SOLIDWORKS_Visualize_Queue_Client_Message, MessageBoxButton.OK, MessageBoxImage.Hand);
+                Shutdown();
             }
         }
 
