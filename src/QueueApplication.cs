@@ -71,9 +71,9 @@ namespace Daldarix.Applications.Queue
 
             try
             {
-                Daldarix.Common.Base.Diagnostics.ConsoleOutput.DebugLevel = ConsoleOutput.Levels.ALL;
-                Daldarix.Common.Base.Diagnostics.ConsoleOutput.PrintToConsole = false;
-                Daldarix.Common.Base.Diagnostics.ConsoleOutput.PrintToDebugger = true;
+                ConsoleOutput.DebugLevel = ConsoleOutput.Levels.ALL;
+                ConsoleOutput.PrintToConsole = false;
+                ConsoleOutput.PrintToDebugger = true;
                 IQueueApplicationController application = applicationContext.Get<IQueueApplicationController>();
                 // Subscribed before Start, so an exit raised during Start still shuts the app
                 // down.
